@@ -11,11 +11,11 @@ namespace ConsoleApp1
         static void Main(string[] args)
         {
 
-            string filepaths = @"C:\Users\Telbelix\Desktop\Dotnet\Read html Scraper\ConsoleApp1\src\test.htm";
+            string filepaths = "src/test.htm";
 
             string innerHTML = "//body//blockquote//p//font//table//colgroup//colgroup//colgroup//colgroup//tbody//tbody";
 
-            string exitpath = @"C:\Users\Telbelix\Desktop\Dotnet\Read html Scraper\ConsoleApp1\exit.txt";
+            string exitpath = "exit.txt";
             
 
             
