@@ -47,7 +47,7 @@ namespace ConsoleApp1
                     {
                         foreach (var row in table.SelectNodes("tr"))
                         {
-                            if (row.InnerText != null)
+                            if (row.InnerText != null && row.SelectNodes("td") != null)
                             {
                                 int count = 0;
                                 foreach (var cell in row.SelectNodes("td"))
