@@ -13,7 +13,7 @@ namespace ConsoleApp1
 
             string filepaths = "src/test.htm";
 
-            string innerHTML = "//body//blockquote//p//font//table//colgroup//colgroup//colgroup//colgroup//tbody//tbody";
+            string xpath = "//body//blockquote//p//font//table//colgroup//colgroup//colgroup//colgroup//tbody//tbody";
 
             string exitpath = "exit.txt";
             
@@ -23,8 +23,8 @@ namespace ConsoleApp1
             StreamWriter sw = new StreamWriter(exitpath);
 
             string str = null;
-            string str2 = "&nbsp;";
-            string str3 = " {2,}";
+            string nbsp = "&nbsp;";
+            string spaceRuns = " {2,}";
             int counter =0;
 
             if (!System.IO.File.Exists(filepaths))
@@ -38,7 +38,7 @@ namespace ConsoleApp1
                 HtmlAgilityPack.HtmlDocument document = new HtmlDocument();
                 document.Load(filepaths, Encoding.UTF8);
 
-                HtmlNodeCollection tables = document.DocumentNode.SelectNodes(innerHTML);
+                HtmlNodeCollection tables = document.DocumentNode.SelectNodes(xpath);
                 if (tables != null)
                 {
                 foreach (var table in tables)
@@ -59,7 +59,7 @@ namespace ConsoleApp1
 
 
 
-                                        str += Regex.Replace(Regex.Replace(cell.InnerText, str2, " "), str3, " ").TrimStart(new char[0]).TrimEnd(new char[0]) + ";";
+                                        str += Regex.Replace(Regex.Replace(cell.InnerText, nbsp, " "), spaceRuns, " ").TrimStart(new char[0]).TrimEnd(new char[0]) + ";";
 
 
 
