@@ -35,7 +35,7 @@ namespace ConsoleApp1
             else
             {
 
-                HtmlAgilityPack.HtmlDocument document = new HtmlDocument();
+                HtmlDocument document = new HtmlDocument();
                 document.Load(filepaths, Encoding.UTF8);
 
                 HtmlNodeCollection tables = document.DocumentNode.SelectNodes(xpath);
@@ -59,7 +59,7 @@ namespace ConsoleApp1
 
 
 
-                                        str += Regex.Replace(Regex.Replace(cell.InnerText, nbsp, " "), spaceRuns, " ").TrimStart(new char[0]).TrimEnd(new char[0]) + ";";
+                                        str += Regex.Replace(Regex.Replace(cell.InnerText, nbsp, " "), spaceRuns, " ").TrimStart().TrimEnd() + ";";
 
 
 
